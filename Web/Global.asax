@@ -1,0 +1,1 @@
+<%@ Application Inherits="Microsoft.Practices.CompositeWeb.WebClientApplication" %>
