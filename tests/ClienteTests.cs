@@ -76,6 +76,18 @@ namespace SistemaBancario.Tests
         }
 
         [Fact]
+        public void AtualizarEExcluirEmPedidosSimultaneosNaoPerdemClientes()
+        {
+            int quantidade = Listar().Count;
+            System.Threading.Tasks.Parallel.For(100, 5100, id =>
+                Criar<ListarClientesPresenter, IListarClientes>().OnAtualizarCliente(new ClienteEntity(id, "Ana", "1")));
+            Assert.Equal(quantidade + 5000, Listar().Count);
+            System.Threading.Tasks.Parallel.For(100, 5100, id =>
+                Criar<ListarClientesPresenter, IListarClientes>().OnExcluirCliente(new ClienteEntity(id, null, null)));
+            Assert.Equal(quantidade, Listar().Count);
+        }
+
+        [Fact]
         public void LoadRegistraOsNosDoModuloNoMapaDoSite()
         {
             CompositionContainer raiz = new CompositionContainer(null);

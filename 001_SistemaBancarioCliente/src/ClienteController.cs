@@ -11,7 +11,7 @@ public class ClienteController {
   private IPageFlowProvider _pageFlowProvider;
   /// <summary>
   /// Static, so every controller instance and every request shares one list and one id counter;
-  /// nothing here locks them.
+  /// both are read and changed only under a lock on the list.
   /// </summary>
   private static List<ClienteEntity> clientes;
   private static int proximoId;
@@ -98,24 +98,36 @@ public class ClienteController {
   }
   public IList<ClienteEntity> ListarClientes()
   {
-      return clientes;
+      lock (clientes)
+      {
+          return new List<ClienteEntity>(clientes);
+      }
   }
   public void ExcluirCliente(ClienteEntity cliente)
   {
-      clientes.Remove(cliente);
+      lock (clientes)
+      {
+          clientes.Remove(cliente);
+      }
   }
   public void AtualizarCliente(ClienteEntity cliente)
   {
       // Remove matches by Id through Equals, so this swaps the stored object for the given one and
       // moves it to the end of the list.
-      clientes.Remove(cliente);
-      clientes.Add(cliente);
+      lock (clientes)
+      {
+          clientes.Remove(cliente);
+          clientes.Add(cliente);
+      }
   }
   private void CadastrarCliente(ClienteEntity cliente)
   {
       // Always overwrites any Id the entry already carried with the next counter value.
-      cliente.Id = proximoId++;
-      clientes.Add(cliente);
+      lock (clientes)
+      {
+          cliente.Id = proximoId++;
+          clientes.Add(cliente);
+      }
   }
 }
 
