@@ -3,7 +3,7 @@ using SistemaBancario.Cliente.Entities;
 
 namespace SistemaBancario.Cliente.Views {
 /// <summary>
-/// Receives the shared list of registered clients.
+/// Receives a copy of the shared list of registered clients.
 /// </summary>
 public interface IListarClientes
 {

@@ -12,7 +12,7 @@ public class ListarClientesPresenter : Presenter<IListarClientes>
   }
   public override void OnViewLoaded()
   {
-      // Hands the view the shared list itself, not a copy.
+      // Hands the view a copy of the shared list, taken under the controller's lock.
       View.Clientes = _controller.ListarClientes();
   }
   public override void OnViewInitialized()
