@@ -30,11 +30,11 @@ public class ClienteModuleInitializer : ModuleInitializer
       SiteMapNodeInfo clienteNode =
               new SiteMapNodeInfo("Cliente", "~/Cliente/Default.aspx", "Cliente");
       siteMapBuilderService.AddNode(clienteNode);
-      SiteMapNodeInfo adicionarClienteNode = new SiteMapNodeInfo("ListarClientes",
+      SiteMapNodeInfo listarClientesNode = new SiteMapNodeInfo("ListarClientes",
           "~/Cliente/ListarClientes.aspx",
           "Cadastro de Clientes");
       // The list page becomes a child of the "Cliente" node, so the root node must be added first.
-      siteMapBuilderService.AddNode(adicionarClienteNode, clienteNode);
+      siteMapBuilderService.AddNode(listarClientesNode, clienteNode);
   }
   public override void Configure(IServiceCollection services,
                                  System.Configuration.Configuration moduleConfiguration)
